@@ -109,12 +109,10 @@ public class GetQuestions : UnityEngine.MonoBehaviour
         else
             fileName = "Questions_Eng";
         UnityEngine.TextAsset questionsAsset = UnityEngine.Resources.Load(fileName) as UnityEngine.TextAsset;
-        // The text is split on line feeds, so an empty line is passed to setQuestions and logged
-        // as an error.
         string[] QArray = questionsAsset.text.Split("\n"[0]);
         foreach (string questionLine in QArray)
         {
-            if (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(questionLine, "\n")))
+            if (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(questionLine, "")))
                 setQuestions(questionLine);
         }
 

@@ -35,6 +35,67 @@ public class EnterUser: UnityEngine.MonoBehaviour{
 		genderSymbols = new UnityEngine.GUITexture[10];
 	}
 
+	/// <summary>
+	/// A new list: the gender buttons under the name field, add beside it, the list of names on the
+	/// left half, clear of the back button and the sound icon, and OK at the bottom right.
+	/// </summary>
+	public virtual void Start(){
+		userCounter=0;
+		Loading_Screen=(UnityEngine.Texture)UnityEngine.Resources.Load("Loading/loading");
+		float w=UnityEngine.Screen.width, h=UnityEngine.Screen.height;
+		nameList=Set_Platform.makeTexture("nameList","Users/nameList",new UnityEngine.Rect(w/8,h/5,3*w/8,7*h/10),0.5f);
+		male=Set_Platform.makeTexture("male","Users/male",new UnityEngine.Rect(3*w/5,7*h/20,w/10,h/8),1);
+		female=Set_Platform.makeTexture("female","Users/female",new UnityEngine.Rect(3*w/4,7*h/20,w/10,h/8),1);
+		addButton=Set_Platform.makeTexture("addButton","Users/"+setUpBckGr.language+"/add",new UnityEngine.Rect(4*w/5,8*h/15,w/10,h/15),1);
+		ok=Set_Platform.makeTexture("ok","Users/"+setUpBckGr.language+"/ok",new UnityEngine.Rect(7*w/10,h/10,w/6,h/8),1);
+	}
+
+	/// <summary>Gender, add and OK taps: a player joins the list with a name and a gender, and two or more start the game.</summary>
+	public virtual void Update(){
+		if(Set_Platform.tapped(male)){
+			chosenGender=man;
+			shineChosen(male);
+			shineOffChosen(female);
+		}
+		else if(Set_Platform.tapped(female)){
+			chosenGender=woman;
+			shineChosen(female);
+			shineOffChosen(male);
+		}
+		else if(Set_Platform.tapped(addButton)&&txtName!=String.Empty&&chosenGender!=0&&userCounter<10){
+			USERINFORMATION[userCounter,0]=txtName;
+			USERINFORMATION[userCounter,1]=chosenGender.ToString();
+			// One row of the list a player, from its top down.
+			UnityEngine.Rect row=nameList.pixelInset;
+			row.height=row.height/10;
+			row.y=nameList.pixelInset.y+nameList.pixelInset.height-(userCounter+1)*row.height;
+			nameFrame[userCounter]=Set_Platform.makeTexture("nameFrame"+userCounter,"Users/nameFrame",row,1);
+			genderSymbols[userCounter]=Set_Platform.makeTexture("genderSymbol"+userCounter,chosenGender==man?"Users/male":"Users/female",new UnityEngine.Rect(row.x+row.width-row.height,row.y,row.height,row.height),2);
+			nameText[userCounter]=(UnityEngine.GUIText)new UnityEngine.GameObject("nameText"+userCounter).AddComponent(typeof(UnityEngine.GUIText));
+			nameText[userCounter].text=txtName;
+			nameText[userCounter].font=(UnityEngine.Font)UnityEngine.Resources.Load("Fonts/"+setFont.font_Name);
+			nameText[userCounter].transform.position=new UnityEngine.Vector3((row.x+row.height)/UnityEngine.Screen.width,(row.y+row.height/2)/UnityEngine.Screen.height,3);
+			userCounter++;
+			txtName=String.Empty;
+			if(clickControl.allowSound){
+				if(cloneAdd){
+					UnityEngine.Object.Destroy(cloneAdd);
+				}
+				cloneAdd=(UnityEngine.GameObject)UnityEngine.Object.Instantiate(addSound,UnityEngine.GameObject.Find("soundListener").transform.position,UnityEngine.GameObject.Find("soundListener").transform.rotation);
+			}
+		}
+		else if(Set_Platform.tapped(ok)&&userCounter>=2){
+			if(clickControl.allowSound){
+				if(cloneDone){
+					UnityEngine.Object.Destroy(cloneDone);
+				}
+				cloneDone=(UnityEngine.GameObject)UnityEngine.Object.Instantiate(done,UnityEngine.GameObject.Find("soundListener").transform.position,UnityEngine.GameObject.Find("soundListener").transform.rotation);
+			}
+			targetScene="MainGame";
+			loadingOn=true;
+		}
+	}
+
 	/// <summary>Bu yapÄ± kullanÄ±cÄ±nÄ±n adÄ±nÄ± girebileceÄŸi bir metin alaÄ±nÄ± oluÅŸturuyor, bu metin alani sahneden sahneye aktarÄ±lamadÄ±ÄŸÄ± iÃ§in bu sahneye Ã¶zeldir.</summary>
 	public virtual void OnGUI(){
 		// The text field has to be redrawn on every OnGUI pass to stay visible, and its return

@@ -34,6 +34,22 @@ public class back: MonoBehaviour {
 		}
 	
 	/// <summary>
+	/// A tap on the button goes back to the menu.
+	/// </summary>
+	public void Update() {
+		if (Set_Platform.tapped(backButton)) {
+			if (clickControl.allowSound) {
+				if (cloneBack)
+					Destroy(cloneBack);
+				cloneBack = (GameObject)Instantiate(backk, GameObject.Find("soundListener").transform.position, GameObject.Find("soundListener").transform.rotation);
+				}
+			Loading_Screen = Resources.Load("Loading/loading") as Texture;
+			targetScene = "Menu";
+			loadingOn = true;
+			}
+		}
+	
+	/// <summary>
 	/// Shows the loading texture over the screen and requests the target scene each pass while
 	/// loadingOn holds, clearing it once loading ends.
 	/// </summary>

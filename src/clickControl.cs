@@ -94,12 +94,10 @@ public class clickControl : UnityEngine.MonoBehaviour{//Bu dinamik GUI sahnesnde
 								if(soundOff.HitTest(t_pos,UnityEngine.Camera.main)){
 									soundOff.enabled = !soundOff.enabled;
 									if(soundOff.enabled==true){
-										// The touch path uses the opposite mapping: a visible
-										// SoundOff means sound off.
-										allowSound = false;
+										allowSound = true;
 									}
 									else{
-										allowSound = true;
+										allowSound = false;
 									}
 								}
 							}

@@ -28,6 +28,21 @@ public class controlGUIs: MonoBehaviour{
 			this.guiTexture.color = oldColor;
 		}
 
+	/// <summary>
+	/// A tap on the button loads the scene it names (newGame: Mode) or, on Exit, quits.
+	/// </summary>
+	public void Update() {
+		if (Set_Platform.tapped(guiTexture)) {
+			if (name == "Exit")
+				Application.Quit();
+			else {
+				Loading_Screen = Resources.Load("Loading/loading") as Texture;
+				targetScene = name == "newGame" ? "Mode" : name;
+				loadingOn = true;
+				}
+			}
+		}
+
 	public void OnGUI() {		
 		// Loading Screen
 		if (loadingOn) {

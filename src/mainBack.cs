@@ -45,6 +45,23 @@ public class mainBack: MonoBehaviour {
 		// yes/no buttons at z 1 draw above them.
 		backPosition.z = 0.008f;
 		backButton.transform.position = backPosition;
+		Loading_Screen = Resources.Load("Loading/loading") as Texture;
+		}
+	
+	/// <summary>
+	/// Back pauses the game behind the "are you sure?" dialog; once Yes is tapped the menu loads.
+	/// </summary>
+	public void Update() {
+		if (Set_Platform.tapped(backButton) && !yesButton) {
+			show = true;
+			GetUserMember.passiveMode = true;
+			Time.timeScale = 0;
+			}
+		showAreYouSureScr();
+		if (sure) {
+			targetScene = "Menu";
+			loadingOn = true;
+			}
 		}
 	
 	public void OnGUI() {
@@ -151,11 +168,15 @@ public class mainBack: MonoBehaviour {
 					if (yesButton != null && noButton != null){
 					if(yesButton.HitTest(touch.position, Camera.main)) {
 						sure = true;
+						GetUserMember.passiveMode = false;
+						Time.timeScale = 1;
 						}
 					else if (noButton.HitTest(touch.position, Camera.main)) {
 						Destroy(noButton);
 						Destroy(yesButton);
 						Destroy(ruSurebck);
+						GetUserMember.passiveMode = false;
+						Time.timeScale = 1;
 						}
 					}
 				}
