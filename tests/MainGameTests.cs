@@ -42,12 +42,25 @@ public class MainGameTests
         UnityScript.Lang.Array questions = seat == 0 ? GetQuestions.questionsWomanAll : GetQuestions.questionsManAll;
         Assert.Contains(questions, line => ((string)line).Substring(4) == Play.Text("Question").text);
 
+        float angle = Play.BottleAngle;
+        Play.Do("swipe 400 500 40", "wait 0.1");
+        Assert.Equal(angle, Play.BottleAngle);
         Play.Do("touch 400 180", "wait 0.1");
         Assert.False(Play.Texture("okButton"));
         Assert.False(GameObject.Find("Question"));
-        float angle = Play.BottleAngle;
         Play.Do("swipe 400 500 40", "wait 0.1");
         Assert.NotEqual(angle, Play.BottleAngle);
+    }
+
+    [Fact]
+    public void TheBottleSnapsToTheSeatItPointsAt()
+    {
+        Play.Start("Eng");
+        Play.NewGame(360, ("Ann", false), ("Bob", true), ("Cem", true));
+        Play.Do("touch 620 100", "wait 4", "swipe 400 500 40", "wait 3.5");
+        Assert.Equal(120, Play.BottleAngle, 0);
+        Assert.Equal(Color.red, Play.Text("userName1").material.color);
+        Assert.True(Vector3.Distance(GameObject.Find("bottleRota").transform.position, GameObject.Find("1").transform.position) < 1.5f);
     }
 
     [Fact]
@@ -63,6 +76,7 @@ public class MainGameTests
     [Fact]
     public void TheHotModeAsksEasyOrMediumQuestionsFirst()
     {
+        UnityEngine.Random.seed = 3;
         StartGame(200);
         for (int round = 0; round < 6; round++)
         {

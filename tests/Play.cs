@@ -15,6 +15,7 @@ static class Play
     public static void Start(string language = null)
     {
         clickControl.allowSound = true;
+        GetUserMember.passiveMode = false;
         setUpLanguage.general_Lang = string.Empty;
         Player.Start(800, 600);
         if (language != null) Do(language == "Tur" ? "touch 300 300" : "touch 500 300", "wait 0.1");
