@@ -133,7 +133,7 @@ namespace UnityEngine
         }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Ended, Canceled }
     public enum KeyCode { LeftArrow, RightArrow }
 
     public struct Touch

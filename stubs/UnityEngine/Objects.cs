@@ -139,7 +139,7 @@ namespace UnityEngine
         public string text;
     }
 
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+    public enum FontStyle { Normal }
 
     public class Transform : Component
     {
