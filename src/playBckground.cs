@@ -1,6 +1,6 @@
 /// <summary>
-/// Same two-frame background as setUpBckGr but without language folders; Update is empty, so
-/// nothing here calls changeBckgr and only menu1 stays visible.
+/// Same two-frame background as setUpBckGr but without language folders; Update calls
+/// changeBckgr, so menu1 and menu2 take turns every half second.
 /// </summary>
 public class playBckground : UnityEngine.MonoBehaviour{//Her ikisi de arkaplandaki animasyondur.
 
@@ -34,6 +34,7 @@ public class playBckground : UnityEngine.MonoBehaviour{//Her ikisi de arkaplanda
 
 	/// <summary>Oyun baslar baslamaz baslayan ve devam eden iصlemi takip eden fonksiyon. Her frekansta ayri bir sefer cagiriliyor.</summary>
 	public virtual void Update(){
+		changeBckgr(0.5F);
 	}
 
 	/// <summary>Arkaplandaki animasyonun oluurduran fonksiyon.</summary>

@@ -16,6 +16,22 @@ public class PlayersTests
     }
 
     [Fact]
+    public void TheModeBackgroundShowsBothFramesWithinASecond()
+    {
+        Play.Start("Eng");
+        Play.Do("touch 700 420", "wait 0.1");
+        bool first = false, second = false;
+        for (int step = 0; step < 10; step++)
+        {
+            Play.Do("wait 0.1");
+            first |= Play.Texture("okButton1").enabled;
+            second |= Play.Texture("okButton2").enabled;
+        }
+        Assert.Equal("Mode", Engine.loadedLevel);
+        Assert.True(first && second);
+    }
+
+    [Fact]
     public void AddedPlayersStandInTheListAndTheTable()
     {
         Play.Start("Eng");
