@@ -476,7 +476,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                         if (-20 > touch.deltaPosition.x)
                         {
                             turnBottle = true;
-                            if (touch.position.y < UnityEngine.Screen.height / 2)
+                            if (touch.position.y >= UnityEngine.Screen.height / 2)
                             {
                                 dragSpeed = 10;
                                 bottleSpeed = touch.deltaPosition.x / 2;

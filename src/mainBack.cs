@@ -145,10 +145,10 @@ public class mainBack: MonoBehaviour {
 					Time.timeScale = 1;
 					}
 				else if(noButton.HitTest(Input.mousePosition, Camera.main)) {
-					// Destroy here removes the GUITexture components, not their GameObjects.
-					Destroy(noButton);
-					Destroy(yesButton);
-					Destroy(ruSurebck);
+					// Destroy here removes the dialog's GameObjects with their GUITexture components.
+					Destroy(noButton.gameObject);
+					Destroy(yesButton.gameObject);
+					Destroy(ruSurebck.gameObject);
 					GetUserMember.passiveMode = false;
 					Time.timeScale = 1;
 					if(faceTweet)
@@ -172,9 +172,9 @@ public class mainBack: MonoBehaviour {
 						Time.timeScale = 1;
 						}
 					else if (noButton.HitTest(touch.position, Camera.main)) {
-						Destroy(noButton);
-						Destroy(yesButton);
-						Destroy(ruSurebck);
+						Destroy(noButton.gameObject);
+						Destroy(yesButton.gameObject);
+						Destroy(ruSurebck.gameObject);
 						GetUserMember.passiveMode = false;
 						Time.timeScale = 1;
 						}
