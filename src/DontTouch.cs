@@ -283,7 +283,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
     {
         if (!(UnityEngine.Mathf.Round(UnityEngine.Time.timeSinceLevelLoad) <= 3))
         {
-            playSkull(1);
+            playSkull(normalSkull);
 
             // A question is asked only after the bottle has settled on someone and one second has
             // passed since timeHolder was set at that moment.
@@ -296,7 +296,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                 // again. A new spin cannot start until okPressed is true.
                 if (true == UnityEngine.Input.GetButtonDown("Fire1"))
                 {
-                    if (1 == Set_Platform.platform/* PC */)
+                    if (Set_Platform.platform_Web_PC == Set_Platform.platform)
                     {
                         if (okButton.guiTexture.HitTest(UnityEngine.Input.mousePosition, UnityEngine.Camera.main))
                         {
@@ -315,7 +315,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                         }
                     }
                     else
-                    if (2 == Set_Platform.platform/* Android */)
+                    if (Set_Platform.platform_IOS_Android == Set_Platform.platform)
                     {
                         int tg = 0;
                         UnityEngine.Touch[] sr = UnityEngine.Input.touches;
@@ -405,7 +405,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
     public virtual bool rotateBottle()
     {
 
-        if (2 == Set_Platform.platform/* Android */)
+        if (Set_Platform.platform_IOS_Android == Set_Platform.platform)
         {
             int tg = 0;
             UnityEngine.Touch[] sr = UnityEngine.Input.touches;
@@ -745,7 +745,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
     {
 
         if (skullPlay)
-            if (1 == type /* Normal Skull */)
+            if (normalSkull == type)
             {
                 if (UnityEngine.GameObject.Find("Skull"))
                 {

@@ -68,7 +68,7 @@ public class clickControl : UnityEngine.MonoBehaviour{//Bu dinamik GUI sahnesnde
 	/// <summary>Dokunma esnasında oluşan and transition olayı-çift durumlu-teksarar olmadan alınabilmesi için state kontrolü ile mevcut sahnede olan ve eken gelen evnetro platforma göre farklılık gösteren music toggle buton sisteminin kontrol edilmesi ve programlanması.</summary>
 	public virtual void Update(){
 		// Set_Platform.platform selects the input path: 1 uses mouse clicks, 2 uses touches.
-		if(Set_Platform.platform==1){
+		if(Set_Platform.platform==Set_Platform.platform_Web_PC){
 			if(UnityEngine.Input.GetButtonDown("Fire1")){//fire click and soundoff hit test conditiona->callbach
 				if(soundOff.HitTest(UnityEngine.Input.mousePosition,UnityEngine.Camera.main)){
 					soundOff.enabled = !soundOff.enabled;//p "!" gives the inverse information
@@ -83,7 +83,7 @@ public class clickControl : UnityEngine.MonoBehaviour{//Bu dinamik GUI sahnesnde
 			}
 		}
 		else{
-			if(Set_Platform.platform==2){
+			if(Set_Platform.platform==Set_Platform.platform_IOS_Android){
 				foreach(UnityEngine.Touch ua in UnityEngine.Input.touches){
         				// Only the Began phase toggles, so one touch flips the state once; the
         				// Canceled and Ended checks can never fail once Began matched.
