@@ -14,7 +14,7 @@ public class AboutBackgr : UnityEngine.MonoBehaviour
         UnityEngine.GUITexture aboutTexture = ((UnityEngine.GUITexture)((UnityEngine.GameObject)new UnityEngine.GameObject(
             "About")).AddComponent(typeof(UnityEngine.GUITexture)));
         // "Tur" selects the Turkish image; any other language gets the English one.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(setUpBckGr.language, "Tur"))
+        if (setUpBckGr.language == "Tur")
             aboutTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("About/hakkimizda");
         else
             aboutTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("About/about");
@@ -104,15 +104,15 @@ public class GetQuestions : UnityEngine.MonoBehaviour
         questionsManH.Clear();
         questionsManAll.Clear();
         questionsWomanAll.Clear();
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(setUpBckGr.language, "Tur"))
+        if (setUpBckGr.language == "Tur")
             fileName = "Questions";
         else
             fileName = "Questions_Eng";
         UnityEngine.TextAsset questionsAsset = UnityEngine.Resources.Load(fileName) as UnityEngine.TextAsset;
-        string[] QArray = questionsAsset.text.Split("\n"[0]);
+        string[] QArray = questionsAsset.text.Split('\n');
         foreach (string questionLine in QArray)
         {
-            if (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(questionLine, "")))
+            if (questionLine != "")
                 setQuestions(questionLine);
         }
 
@@ -795,36 +795,36 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
     public virtual int setRate()
     {
 
-        object part = null;
+        int part = 0;
 
-        object temp = null;
+        int stage;
 
         if (questionCounter < 20)
-            temp = 1;
+            stage = 1;
         else
         if (questionCounter >= 20 && questionCounter <= 40)
-            temp = 2;
+            stage = 2;
         else
         if (questionCounter > 40 && questionCounter <= 60)
-            temp = 3;
+            stage = 3;
         else
-            temp = 4;
+            stage = 4;
 
         questionCounter++;
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(temp, 1))
+        if (stage == 1)
             part = arrange_Ranges(70, 30, 0);
         else
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(temp, 2))
+            if (stage == 2)
                 part = arrange_Ranges(40, 40, 20);
             else
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(temp, 3))
+                if (stage == 3)
                     part = arrange_Ranges(20, 40, 40);
                 else
-                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(temp, 4))
+                    if (stage == 4)
                         part = arrange_Ranges(10, 30, 60);
 
         // The result is 1 for easy, 2 for medium and 3 for hard.
-        return Boo.Lang.Runtime.RuntimeServices.UnboxInt32(part);
+        return part;
     }
 
     /// <summary>
@@ -837,19 +837,19 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
         // The draw is an integer from 0 to 99. Because the comparison is <=, easy covers eR+1
         // values. Example: (40,40,20) gives easy for 0 to 40 (41%), medium for 41 to 80 (40%) and
         // hard for 81 to 99 (19%). With (70,30,0), 71 to 99 is medium and hard never occurs.
-        int a1 = UnityEngine.Random.Range(0, 100);
+        int draw = UnityEngine.Random.Range(0, 100);
 
-        object a2 /* Difficult Type */ = null;
+        int difficulty;
 
-        if (a1 <= eR)
-            a2 = (object)1;
+        if (draw <= eR)
+            difficulty = 1;
         else
-        if (a1 > eR && a1 <= eR+mR)
-            a2 = (object)2;
+        if (draw > eR && draw <= eR+mR)
+            difficulty = 2;
         else
-            a2 = (object)3;
+            difficulty = 3;
 
-        return Boo.Lang.Runtime.RuntimeServices.UnboxInt32(a2);
+        return difficulty;
     }
 
     public virtual void Main() { }

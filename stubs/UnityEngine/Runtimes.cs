@@ -1,16 +1,7 @@
-// Stand-ins for the Boo runtime (Boo.Lang.Runtime) and the UnityScript runtime (UnityScript.Lang) that
-// Unity's converted scripts call: only the members that the game uses. Not their makers' code.
+// Stand-in for the UnityScript runtime (UnityScript.Lang) that Unity's converted scripts call: only
+// the members that the game uses. Not its maker's code.
 using System.Collections.Generic;
 using System.Globalization;
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        public static bool EqualityOperator(object lhs, object rhs) => Equals(lhs, rhs);
-        public static int UnboxInt32(object value) => System.Convert.ToInt32(value);
-    }
-}
 
 namespace UnityScript.Lang
 {
