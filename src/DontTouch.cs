@@ -11,8 +11,8 @@ public class AboutBackgr : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        UnityEngine.GUITexture aboutTexture = ((UnityEngine.GUITexture)((UnityEngine.GameObject)new UnityEngine.GameObject(
-            "About")).AddComponent(typeof(UnityEngine.GUITexture)));
+        UnityEngine.GUITexture aboutTexture = (UnityEngine.GUITexture)new UnityEngine.GameObject(
+            "About").AddComponent(typeof(UnityEngine.GUITexture));
         // "Tur" selects the Turkish image; any other language gets the English one.
         if (setUpBckGr.language == "Tur")
             aboutTexture.texture = (UnityEngine.Texture)UnityEngine.Resources.Load("About/hakkimizda");
@@ -21,32 +21,14 @@ public class AboutBackgr : UnityEngine.MonoBehaviour
         // With scale zero, the GUITexture's size comes only from pixelInset, which is set below to
         // cover the whole screen.
         aboutTexture.transform.localScale = new UnityEngine.Vector3(0, 0, 0);
-        int insetX = 0;
         // Rect is a struct, so the inset is copied, changed and assigned back. Changing the copy
         // alone would have no effect.
-        UnityEngine.Rect rectX = aboutTexture.pixelInset;
-        float valueX = (float)insetX;
-        rectX.x = valueX;
-        UnityEngine.Rect newRectX = rectX;
-        aboutTexture.pixelInset = newRectX;
-        int insetY = 0;
-        UnityEngine.Rect rectY = aboutTexture.pixelInset;
-        float valueY = (float)insetY;
-        rectY.y = valueY;
-        UnityEngine.Rect newRectY = rectY;
-        aboutTexture.pixelInset = newRectY;
-        int insetWidth = UnityEngine.Screen.width;
-        UnityEngine.Rect rectWidth = aboutTexture.pixelInset;
-        float valueWidth = (float)insetWidth;
-        rectWidth.width = valueWidth;
-        UnityEngine.Rect newRectWidth = rectWidth;
-        aboutTexture.pixelInset = newRectWidth;
-        int insetHeight = UnityEngine.Screen.height;
-        UnityEngine.Rect rectHeight = aboutTexture.pixelInset;
-        float valueHeight = (float)insetHeight;
-        rectHeight.height = valueHeight;
-        UnityEngine.Rect newRectHeight = rectHeight;
-        aboutTexture.pixelInset = newRectHeight;
+        UnityEngine.Rect inset = aboutTexture.pixelInset;
+        inset.x = 0;
+        inset.y = 0;
+        inset.width = UnityEngine.Screen.width;
+        inset.height = UnityEngine.Screen.height;
+        aboutTexture.pixelInset = inset;
     }
 
     public virtual void Main()
