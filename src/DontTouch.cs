@@ -193,7 +193,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
 
     UnityEngine.Transform chosen;
 
-    UnityEngine.GUIText answer; // Attention !!! This is not an Answer ! It's forfeit name.
+    UnityEngine.GUIText forfeitName;
 
     UnityEngine.GameObject asker;
 
@@ -219,7 +219,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
 
     object[] fireSkulls;
 
-    int a = 0;
+    int skullFrame = 0;
 
     bool skullPlay = false;
 
@@ -299,12 +299,12 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                     else
                     if (Set_Platform.platform_IOS_Android == Set_Platform.platform)
                     {
-                        int tg = 0;
-                        UnityEngine.Touch[] sr = UnityEngine.Input.touches;
-                        int Y = sr.Length;
-                        while (tg < Y)
+                        int i = 0;
+                        UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+                        int touchCount = touches.Length;
+                        while (i < touchCount)
                         {
-                            UnityEngine.Touch touch = sr[tg];
+                            UnityEngine.Touch touch = touches[i];
                             // Only a touch in its Began phase that lands on the button counts.
                             // Because of this, holding or dragging a finger does not press it
                             // again.
@@ -323,7 +323,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                                 if (cloneDevilLaugh)
                                     UnityEngine.Object.Destroy(cloneDevilLaugh);
                             }
-                            tg++;
+                            i++;
                         }
 
                     }
@@ -389,12 +389,12 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
 
         if (Set_Platform.platform_IOS_Android == Set_Platform.platform)
         {
-            int tg = 0;
-            UnityEngine.Touch[] sr = UnityEngine.Input.touches;
-            int Y = sr.Length;
-            while (tg < Y)
+            int i = 0;
+            UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+            int touchCount = touches.Length;
+            while (i < touchCount)
             {
-                UnityEngine.Touch touch = sr[tg];
+                UnityEngine.Touch touch = touches[i];
                 if (touch.phase == UnityEngine.TouchPhase.Moved && turnBottle == false && okPressed && !passiveMode)
                 {
                     // The swipe must move more than 20 px in one frame to start a spin.
@@ -436,12 +436,12 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
 
                         // When a new spin starts, the player chosen last time becomes the asker
                         // and is shown in blue. Everyone else goes back to green.
-                        if (answer)
+                        if (forfeitName)
                         {
                             if (temp)
                                 asker = temp;
 
-                            answer.material.color = UnityEngine.Color.blue;
+                            forfeitName.material.color = UnityEngine.Color.blue;
 
                             int cntr4 = 0;
                             while (cntr4 < EnterUser.userCounter)
@@ -489,12 +489,12 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                                 if (cloneTurningBottle)
                                     UnityEngine.Object.Destroy(cloneTurningBottle);
 
-                            if (answer)
+                            if (forfeitName)
                             {
                                 if (temp)
                                     asker = temp;
 
-                                answer.material.color = UnityEngine.Color.blue;
+                                forfeitName.material.color = UnityEngine.Color.blue;
 
                                 int cntr4 = 0;
                                 while (cntr4 < EnterUser.userCounter)
@@ -508,7 +508,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                             }
                         }
                 }
-                tg++;
+                i++;
             }
         }
         else
@@ -542,12 +542,12 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                     if (cloneTurningBottle)
                         UnityEngine.Object.Destroy(cloneTurningBottle);
 
-                if (answer)
+                if (forfeitName)
                 {
                     if (temp)
                         asker = temp;
 
-                    answer.material.color = UnityEngine.Color.blue;
+                    forfeitName.material.color = UnityEngine.Color.blue;
 
                     int cntr4 = 0;
                     while (cntr4 < EnterUser.userCounter)
@@ -586,12 +586,12 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                     if (cloneTurningBottle)
                         UnityEngine.Object.Destroy(cloneTurningBottle);
 
-                if (answer)
+                if (forfeitName)
                 {
                     if (temp)
                         asker = temp;
 
-                    answer.material.color = UnityEngine.Color.blue;
+                    forfeitName.material.color = UnityEngine.Color.blue;
 
                     int cntr4 = 0;
                     while (cntr4 < EnterUser.userCounter)
@@ -661,7 +661,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
                 if (UnityEngine.Vector3.Distance(bottleRota.transform.position, userGameArray[cntr].transform.position) <= UnityEngine.Vector3.Distance(bottleRota.transform.position, temp.transform.position))
                 {
                     temp = userGameArray[cntr];
-                    answer = txtArray[cntr];
+                    forfeitName = txtArray[cntr];
 
                     // Column 1 of USERINFORMATION holds the gender that is later used to choose
                     // the question list.
@@ -675,7 +675,7 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
             else
                 isSame = false;
 
-            answer.material.color = UnityEngine.Color.red;
+            forfeitName.material.color = UnityEngine.Color.red;
 
             // The bottle is snapped to face the chosen player exactly. The player object's name
             // must parse as a number, which is its seat index. Example: with angleUser 60 and the
@@ -731,11 +731,11 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
             {
                 if (UnityEngine.GameObject.Find("Skull"))
                 {
-                    skullPlace.texture = (UnityEngine.Texture)fireSkulls[a % 3];
+                    skullPlace.texture = (UnityEngine.Texture)fireSkulls[skullFrame % 3];
 
                     if (!(UnityEngine.Time.time <= timeHolder + 0.1f))
                     {
-                        a++;
+                        skullFrame++;
                         timeHolder = UnityEngine.Time.time;
                     }
                 }
