@@ -1,11 +1,6 @@
 [System.Serializable]
 public class AboutBackgr : UnityEngine.MonoBehaviour
 {
-    public AboutBackgr()
-    {
-
-    }
-
     /// <summary>
     /// This builds a full-screen about image in the chosen language.
     /// </summary>
@@ -29,11 +24,6 @@ public class AboutBackgr : UnityEngine.MonoBehaviour
         inset.width = UnityEngine.Screen.width;
         inset.height = UnityEngine.Screen.height;
         aboutTexture.pixelInset = inset;
-    }
-
-    public virtual void Main()
-    {
-
     }
 }
 
@@ -152,11 +142,6 @@ public class GetQuestions : UnityEngine.MonoBehaviour
             UnityEngine.Debug.LogError("Hatali soru On Eki.");
         // Wrong question id
     }
-
-    public virtual void Main()
-    {
-    }
-
 }
 
 [System.Serializable]
@@ -755,20 +740,6 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
 
     }
 
-    public GetUserMember()
-    {
-        asked = true;
-        answerkey = -1;
-        females = new UnityScript.Lang.Array();
-        okPressed = true;
-        gender = string.Empty;
-        questionCounter = 1;
-    }
-
-    static GetUserMember()
-    {
-    }
-
     /// <summary>
     /// The chance of each difficulty depends on how many questions have been asked. Up to question
     /// 19 it is mostly easy; from 20 to 40 it is mixed; from 41 to 60 it leans hard; after that it
@@ -833,6 +804,4 @@ public partial class GetUserMember : UnityEngine.MonoBehaviour
 
         return difficulty;
     }
-
-    public virtual void Main() { }
 }
